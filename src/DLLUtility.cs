@@ -1,7 +1,9 @@
 /*
- * The call state that each parameter object carries to the data layer and back.
+ * The call state BAL and DAL share, and the connection from SQL_CONNECTION_STRING.
  */
+using System;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace DLLUtility
 {
@@ -12,5 +14,10 @@ namespace DLLUtility
         public DataSet DS { get; set; }
         public bool isException { get; set; }
         public string exceptionMessage { get; set; }
+    }
+
+    public class Config
+    {
+        public SqlConnection con = new SqlConnection(Environment.GetEnvironmentVariable("SQL_CONNECTION_STRING"));
     }
 }
